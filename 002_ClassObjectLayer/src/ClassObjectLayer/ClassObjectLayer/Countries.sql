@@ -1,0 +1,1 @@
+CREATE TABLE Countries (ID INTEGER PRIMARY KEY, [Common Name] TEXT);
