@@ -18,8 +18,7 @@ namespace ClassObjectLayer
                 string SQLString;
                 SQLString = "SELECT Countries.[Common Name] ";
                 SQLString = SQLString + "FROM Countries";
-                DataTable dt2 = DataAccess.ExecuteDataTable(SQLString);
-                return dt2;
+                return DataAccess.ExecuteDataTable(SQLString);
             }
             catch (Exception ex)
             {
@@ -40,8 +39,7 @@ namespace ClassObjectLayer
                 SQLString = "SELECT Countries.[Common Name] ";
                 SQLString = SQLString + "FROM Countries";
                 SQLString = SQLString + " UNION SELECT '' FROM [Countries] WHERE [Countries].[ID] = 1 ";
-                DataTable dt2 = DataAccess.ExecuteDataTable(SQLString);
-                return dt2;
+                return DataAccess.ExecuteDataTable(SQLString);
             }
             catch (Exception ex)
             {
